@@ -60,11 +60,11 @@ public class TouchCamera : MonoBehaviour
 	private void Start()
 	{
 		Debug.Log("Quality Settings " +  QualitySettings.names[QualitySettings.GetQualityLevel()]);
+		// Makes drag-to-angle depend on screen width so the same fraction of the screen turns
+		// the same amount. 100 px on a 1024-px screen gives 100 × 0.25 × 1 = 25°, and 200 px
+		// on a 2048-px screen gives 200 × 0.25 × 0.5 = 25°.
+		sensitivityFactor = 1024f / Screen.width;
 		if(touchActive){
-			// Makes drag-to-angle depend on screen width so the same fraction of the screen turns
-			// the same amount. 100 px on a 1024-px screen gives 100 × 0.25 × 1 = 25°, and 200 px
-			// on a 2048-px screen gives 200 × 0.25 × 0.5 = 25°.
-			sensitivityFactor = 1024f / Screen.width;
 			transform.position = Vector3.zero;
 			// The pose is built from the current angles and zoom. The start values assigned below
 			// only show up on the next frame that rebuilds the pose.
@@ -86,7 +86,7 @@ public class TouchCamera : MonoBehaviour
 
 	/// <summary>
 	/// Runs before Start. A saved "off" makes touchActive false, so Start then skips the orbit
-	/// setup and sensitivityFactor stays 1. CameraControl builds the pose later because
+	/// setup. CameraControl builds the pose later because
 	/// startTouchActive is false. Both GUI objects must be assigned once the key exists.
 	/// </summary>
 	private void OnEnable(){

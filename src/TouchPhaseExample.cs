@@ -30,10 +30,8 @@ public class TouchPhaseExample : MonoBehaviour
 	void Update () 
     {
 
-        if (Input.touchCount > 0)
+        if (Input.touchCount == 1)
         {
-        // This also runs during a two-finger pinch whenever the first touch moves, so pinching can
-        // spin the model too.
         if (Input.GetTouch(0).phase == TouchPhase.Moved)
         {
             Vector2 deltaPosition = Input.GetTouch(0).deltaPosition;

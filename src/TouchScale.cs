@@ -104,9 +104,7 @@ public class TouchScale : MonoBehaviour {
             {
                 currentDirection = secondTouchPosition - firstTouchPosition;
                 lastDirection = currentDirection;
-                // Distances are squared, so scale follows the square of the spread. Doubling the
-                // finger gap multiplies initialScale by 4.
-                currentDistance = lastDirection.sqrMagnitude;
+                currentDistance = lastDirection.magnitude;
                 initialDistance = currentDistance;
                 initialScale = selectedTransform.localScale;
             }
@@ -127,7 +125,7 @@ public class TouchScale : MonoBehaviour {
 
                 lastDirection = currentDirection;
 
-                currentDistance = currentDirection.sqrMagnitude;
+                currentDistance = currentDirection.magnitude;
                 // If both touches began at the same point, initialDistance is 0 and this gives
                 // infinity or NaN, which SetScale rejects.
                 float percentDifference = currentDistance / initialDistance;

@@ -98,5 +98,10 @@ public class TouchCameraTests
 		double start = Yaw;
 		Scenes.Step("");
 		Assert.Equal(start + 5.0 / 60, Yaw, 0.001);
+		// A tenth of the screen's width still turns it by 25.6 degrees.
+		start = Yaw;
+		Scenes.Step("Began 960 540");
+		Scenes.Step("Moved 1152 540");
+		Assert.Equal(start - 25.6, Yaw, 0.01);
 	}
 }

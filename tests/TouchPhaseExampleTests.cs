@@ -14,12 +14,13 @@ public class TouchPhaseExampleTests
 	}
 
 	[Fact]
-	public void PinchScalesInStepsWithinTheBounds()
+	public void PinchScalesInStepsWithinTheBoundsWithoutSpinning()
 	{
 		Func<string> report = Scenes.Load("TouchPhaseExample");
 		Scenes.Step("Began 800 540;Began 1120 540");
+		// The first finger moves sideways, and the model does not spin.
 		Scenes.Step("Moved 780 540;Moved 1140 540");
-		Assert.EndsWith("scale=(1.03, 1.03, 1.03)", report());
+		Assert.Equal("rotation=(0.0000, 0.0000, 0.0000, 1.0000) scale=(1.03, 1.03, 1.03)", report());
 		for (int x = 770; x >= 0; x -= 10)
 		{
 			Scenes.Step("Moved " + x + " 540;Moved " + (1920 - x) + " 540");

@@ -23,9 +23,12 @@ public class TouchScaleTests
 		Func<string> report = Scenes.Load("TouchScale");
 		Scenes.Step("Began 960 540");
 		Scenes.Step("Stationary 960 540;Began 1060 540");
-		// A quarter turn to the left.
+		// A quarter turn to the left, with the fingers twice as far apart.
 		Scenes.Step("Stationary 960 540;Moved 960 740");
-		Assert.Contains("rotation=(0.0000, 0.0000, 0.7071, 0.7071)", report());
+		Assert.Equal("position=(0.00, 0.00, 0.00) rotation=(0.0000, 0.0000, 0.7071, 0.7071) scale=(2.00, 2.00, 1.00) selected=True", report());
+		// 3.6 times as far apart is past maxScale, so the scale stays.
+		Scenes.Step("Stationary 960 540;Moved 960 900");
+		Assert.Equal("position=(0.00, 0.00, 0.00) rotation=(0.0000, 0.0000, 0.7071, 0.7071) scale=(2.00, 2.00, 1.00) selected=True", report());
 		Scenes.Step("Ended 960 540;Stationary 960 900");
 		Assert.EndsWith("selected=False", report());
 	}
