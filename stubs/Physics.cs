@@ -16,20 +16,19 @@ namespace UnityEngine
 
 		private static float aspect => (float)Screen.width / Screen.height;
 
+		/// <summary>The screen point in the camera's own axes, on the plane at depth z whose half height is halfHeight.</summary>
+		private static Vector3 OnPlane(Vector3 position, float halfHeight, float z) => new Vector3(
+			(position.x / Screen.width * 2 - 1) * halfHeight * aspect,
+			(position.y / Screen.height * 2 - 1) * halfHeight,
+			z);
+
 		/// <summary>As an orthographic camera: z is the distance in front of the camera.</summary>
-		public Vector3 ScreenToWorldPoint(Vector3 position) => transform.TransformPoint(new Vector3(
-			(position.x / Screen.width * 2 - 1) * orthographicSize * aspect,
-			(position.y / Screen.height * 2 - 1) * orthographicSize,
-			position.z));
+		public Vector3 ScreenToWorldPoint(Vector3 position) => transform.TransformPoint(OnPlane(position, orthographicSize, position.z));
 
 		/// <summary>As a perspective camera: from its position through the screen point.</summary>
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			float tan = (float)Math.Tan(fieldOfView * Math.PI / 360);
-			Vector3 direction = transform.rotation * new Vector3(
-				(position.x / Screen.width * 2 - 1) * tan * aspect,
-				(position.y / Screen.height * 2 - 1) * tan,
-				1);
+			Vector3 direction = transform.rotation * OnPlane(position, (float)Math.Tan(fieldOfView * Math.PI / 360), 1);
 			return new Ray(transform.position, direction * (1 / direction.magnitude));
 		}
 	}
