@@ -211,6 +211,7 @@ public class TouchCamera : MonoBehaviour
 					if (Physics.Raycast(ray, out hit, Mathf.Infinity, 1 << (LayerMask.NameToLayer("ly_gui"))))
 					{
 						// Returning here also skips saving startPos and startRot for this frame.
+						gotAnchor = false;
 						return;
 					}
 					
