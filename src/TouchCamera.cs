@@ -208,7 +208,7 @@ public class TouchCamera : MonoBehaviour
 					
 					// Issue ray to mask to determine if gui element got hit.
 					// Don't allow further pan/drag if so.
-					if (Physics.Raycast(ray, out hit, Mathf.Infinity, 1 << (LayerMask.NameToLayer("ly_gui"))))
+					if (Physics.Raycast(ray, out hit, Mathf.Infinity, 1 << LayerMask.NameToLayer("ly_gui")))
 					{
 						// Returning here also skips saving startPos and startRot for this frame.
 						gotAnchor = false;
@@ -238,8 +238,8 @@ public class TouchCamera : MonoBehaviour
 					derivativeY = -rotationY;
 					
 					// Handle Horizontal and Vertical motion.
-					rotationX = anchorAngleX + (((midpoint.x)) - anchorX) * -sensitivityX * sensitivityFactor;
-					rotationY = anchorAngleY + ((midpoint.y) - anchorY) * sensitivityY * sensitivityFactor;
+					rotationX = anchorAngleX + (midpoint.x - anchorX) * -sensitivityX * sensitivityFactor;
+					rotationY = anchorAngleY + (midpoint.y - anchorY) * sensitivityY * sensitivityFactor;
 					
 					// Don't allow beyond vertical limits.
 					
