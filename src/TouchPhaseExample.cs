@@ -50,11 +50,8 @@ public class TouchPhaseExample : MonoBehaviour
                 Vector2 touchZeroPrevPos = touchZero.position - touchZero.deltaPosition;
                 Vector2 touchOnePrevPos = touchOne.position - touchOne.deltaPosition;
 
-
-                Vector2 swipeVector = (touchZero.position - touchOne.position);
-
                 float prevTouchDeltaMag = (touchZeroPrevPos - touchOnePrevPos).magnitude;
-                float touchDeltaMag = swipeVector.magnitude;
+                float touchDeltaMag = (touchZero.position - touchOne.position).magnitude;
                 // Positive when the fingers moved apart this frame, negative when they moved
                 // together.
                 float deltaMagnitudeDiff = touchDeltaMag - prevTouchDeltaMag;
